@@ -22,7 +22,7 @@ public class buttonsSettings : MonoBehaviour {
 	void Update(){
 		if (toChangeKey) {
 			foreach (KeyCode vcode in KeyCode.GetValues(typeof(KeyCode))) {
-				if (Input.GetKeyDown (vcode)) {
+				if (Input.GetKeyDown (vcode) && vcode != KeyCode.Escape) {
 					Debug.Log (keyFunction + " mapped to key: " + vcode);
 					// The comparer matches against the label texts, which still show the old
 					// uppercase names, so this action's own current key also counts as a
@@ -47,7 +47,6 @@ public class buttonsSettings : MonoBehaviour {
 				}
 			}
 
-			// Escape is also a KeyCode, so it reaches the loop above first.
 			if(Input.GetKeyDown(KeyCode.Escape)) {
 				keyText.text = assignedKey.ToUpper ();
 				toChangeKey = false;

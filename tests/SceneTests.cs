@@ -11,6 +11,7 @@ public class SceneTests {
 
 	[Theory]
 	[InlineData("W", "Jump: W ")]
+	[InlineData("Escape", "Jump: SPACE ")]
 	public void KeyPressedForJumpIsShownNowAndAtNextStart(string key, string shown) {
 		scene.Frame("Jump");
 		Assert.StartsWith(shown, scene.Frame(key));
