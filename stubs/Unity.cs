@@ -21,8 +21,8 @@ namespace UnityEngine {
 		}
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
 		public void SendMessage(string methodName) {
-			foreach (MonoBehaviour component in components)
-				if (activeSelf)
+			if (activeSelf)
+				foreach (MonoBehaviour component in components)
 					component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
 		}
 	}
